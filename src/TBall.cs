@@ -65,5 +65,10 @@ public partial class ModuleInfoAttribute: Attribute
  { // атрибут 
     public string ns;
     public int count;
+    public ModuleInfoAttribute(int count, string ns)
+    {
+       this.count = count;
+       this.ns = ns;
+    }
  }
 }
