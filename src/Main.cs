@@ -33,15 +33,14 @@ CabbagePicture = new Picture(name_of_img);
 GraphABC.GraphABC.Window().Title  = "Flying cabbage";
 GraphABC.GraphABC.Window().Maximize();
 GraphABC.GraphABC.LockDrawing();
-int local_tmp3 = number_of_balls;
-System.Array.Resize(ref arr_balls, local_tmp3);
+System.Array.Resize(ref arr_balls, number_of_balls);
 int local_i = 0;
 int last_index = arr_balls.Length-1;
 for (local_i = 0; local_i <= last_index; ++local_i)
 arr_balls[local_i] = new TBall(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width-CabbagePicture.Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height-CabbagePicture.Height), PABCSystem.PABCSystem.Random(8)+1, PABCSystem.PABCSystem.Random(8)+1, CabbagePicture);
 int local_t = 0;
 int local_u = 0;
-while ((true))
+while (true)
 {
 GraphABC.GraphABC.ClearWindow();
 local_t = 0;
