@@ -34,21 +34,21 @@ GraphABC.GraphABC.Window().Title  = "Flying cabbage";
 GraphABC.GraphABC.Window().Maximize();
 GraphABC.GraphABC.LockDrawing();
 System.Array.Resize(ref arr_balls, number_of_balls);
-int local_i = 0;
+int i = 0;
 int last_index = arr_balls.Length-1;
-for (local_i = 0; local_i <= last_index; ++local_i)
-arr_balls[local_i] = new TBall(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width-CabbagePicture.Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height-CabbagePicture.Height), PABCSystem.PABCSystem.Random(8)+1, PABCSystem.PABCSystem.Random(8)+1, CabbagePicture);
-int local_t = 0;
+for (i = 0; i <= last_index; ++i)
+arr_balls[i] = new TBall(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width-CabbagePicture.Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height-CabbagePicture.Height), PABCSystem.PABCSystem.Random(8)+1, PABCSystem.PABCSystem.Random(8)+1, CabbagePicture);
+int t = 0;
 int local_u = 0;
 while (true)
 {
 GraphABC.GraphABC.ClearWindow();
-local_t = 0;
+t = 0;
 local_u = arr_balls.Length-1;
-for (local_t = 0; local_t <= local_u; local_t++)
+for (t = 0; t <= local_u; t++)
 {
-arr_balls[local_t].render();
-arr_balls[local_t].Move();
+arr_balls[t].render();
+arr_balls[t].Move();
 }
 GraphABC.GraphABC.Redraw();
 }
