@@ -34,18 +34,13 @@ GraphABC.GraphABC.Window().Title  = "Flying cabbage";
 GraphABC.GraphABC.Window().Maximize();
 GraphABC.GraphABC.LockDrawing();
 System.Array.Resize(ref arr_balls, number_of_balls);
-int i = 0;
 int last_index = arr_balls.Length-1;
-for (i = 0; i <= last_index; ++i)
+for (int i = 0; i <= last_index; i++)
 arr_balls[i] = new TBall(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width-CabbagePicture.Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height-CabbagePicture.Height), PABCSystem.PABCSystem.Random(8)+1, PABCSystem.PABCSystem.Random(8)+1, CabbagePicture);
-int t = 0;
-int local_u = 0;
 while (true)
 {
 GraphABC.GraphABC.ClearWindow();
-t = 0;
-local_u = arr_balls.Length-1;
-for (t = 0; t <= local_u; t++)
+for (int t = 0; t <= last_index; t++)
 {
 arr_balls[t].render();
 arr_balls[t].Move();
